@@ -1,0 +1,8 @@
+namespace AbstractFactory
+{
+    // Продукты:
+    // * Продукт A
+    interface IAbstractProductA
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AbstractFactory
+{
+    // Реализация продукта A
+    class ProductA2 : IAbstractProductA
+    {
+    }
+}
