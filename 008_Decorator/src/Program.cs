@@ -38,4 +38,14 @@ namespace Decorator
             Console.WriteLine("ConcreteComponentB.Operation()");
         }
     }
+    class Program
+    {
+        static void Main()
+        {
+            Component[] components = { new ConcreteComponentA(), new ConcreteComponentB() };
+            foreach (Component component in components)
+                new ConcreteDecorator { Component = component }.Operation();
+            Console.ReadKey();
+        }
+    }
 }

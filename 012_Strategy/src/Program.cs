@@ -24,4 +24,17 @@ namespace Strategy
                 "Вызван - ConcreteStrategyA.AlgorithmInterface()");
         }
     }
+
+    internal class Program
+    {
+        private static void Main()
+        {
+            Strategy strategy = new ConcreteStrategyA();
+            strategy.AlgorithmInterface();
+
+            strategy = new ConcreteStrategyB();
+            strategy.AlgorithmInterface();
+            Console.ReadKey();
+        }
+    }
 }

@@ -36,4 +36,10 @@ namespace FactoryMethod
         /// </summary>
         public ConcreteProduct() => System.Console.WriteLine(GetHashCode());
     }
+
+    internal class Program
+    {
+        // Two product lines: one from the constructor, one from AnOperation.
+        private static void Main() => new ConcreteCreator().AnOperation();
+    }
 }

@@ -1,0 +1,11 @@
+namespace State {
+
+    /// <summary>
+    /// The school mark the father finds out.
+    /// </summary>
+    public enum Mark {
+        Bad,
+        Good
+    }
+
+}
