@@ -28,10 +28,8 @@ namespace CompilationSystem {
             foreach (Statement statement in statements) {
                 string[] operands = statement.Operands;
                 switch (statement.Instruction) {
+                    // A declaration stores its number just as mov stores its source.
                     case "dd":
-                        il.Emit(OpCodes.Ldc_I4, int.Parse(operands[1]));
-                        il.Emit(OpCodes.Stloc, Local(operands[0]));
-                        break;
                     case "mov":
                         Load(operands[1]);
                         il.Emit(OpCodes.Stloc, Local(operands[0]));
