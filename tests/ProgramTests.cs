@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -114,6 +115,13 @@ namespace Tests
             Assert.Equal(lines[0], lines[1]);
             Assert.Equal("Value from the test", lines[2]);
             Assert.Equal("Value from the test", lines[3]);
+
+            using (FileStream stream = File.Create(Path.Combine(dir, "Data.bin")))
+                new BinaryFormatter().Serialize(stream, new Version(1, 2));
+            ProcessStartInfo info = Mono.StartInfo("mono", "\"" + Mono.Exe("025_SerializationSingleton") + "\"", dir);
+            info.RedirectStandardError = true;
+            using (Process process = Process.Start(info))
+                Assert.Contains("SerializationException: System.Version is not a Singleton.", process.StandardError.ReadToEnd());
         }
     }
 }

@@ -12,6 +12,7 @@ namespace SerializationSingleton
             BinaryFormatter serializator = new BinaryFormatter();
 
             serializator.SurrogateSelector = Singleton.SurrogateSelector;
+            serializator.Binder = Singleton.Binder;
 
             Stream stream = new FileStream("Data.bin", FileMode.Open);
             Singleton ref1 = serializator.Deserialize(stream) as Singleton;

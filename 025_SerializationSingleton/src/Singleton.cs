@@ -32,6 +32,25 @@ namespace SerializationSingleton
             }
         }
 
+        public static SerializationBinder Binder
+        {
+            get
+            {
+                return new SingletonBinder();
+            }
+        }
+
+        sealed class SingletonBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(Singleton).FullName)
+                    return typeof(Singleton);
+
+                throw new SerializationException($"{typeName} is not a {nameof(Singleton)}.");
+            }
+        }
+
         sealed class SerializationSurrogate : ISerializationSurrogate
         {
             void ISerializationSurrogate.GetObjectData(object obj, SerializationInfo info, StreamingContext context)
