@@ -19,12 +19,12 @@ namespace Containers
             ComponentCollection myContList = cInternalContain.Components;                    // Get the components stored in the container.
 
             // Print out all of components in the new container list.
-            foreach (Component componentName in myContList)
+            foreach (Component component in myContList)
             {                
                 // Site is non-null here only because Container.Add sited each component; a
                 // component not added to a container would have a null Site and this line would
                 // throw.
-                Console.WriteLine("Component : " + componentName.Site.Name);
+                Console.WriteLine("Component : " + component.Site.Name);
             }
 
             // The handler must be attached before the container is disposed, since Disposed is

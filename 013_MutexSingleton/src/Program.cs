@@ -7,8 +7,8 @@ namespace MutexSingleton
   {
     static void TestMethod()
     {
-      Singleton singleTon = Singleton.Instance;
-      Console.WriteLine(singleTon.GetHashCode());
+      Singleton singleton = Singleton.Instance;
+      Console.WriteLine(singleton.GetHashCode());
     }
     static void Main()
     {

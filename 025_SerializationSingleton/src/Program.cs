@@ -9,17 +9,17 @@ namespace SerializationSingleton
     {
         static void Main()
         {
-            BinaryFormatter serializator = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
 
-            serializator.SurrogateSelector = Singleton.SurrogateSelector;
-            serializator.Binder = Singleton.Binder;
+            formatter.SurrogateSelector = Singleton.SurrogateSelector;
+            formatter.Binder = Singleton.Binder;
 
             Stream stream = new FileStream("Data.bin", FileMode.Open);
-            Singleton ref1 = serializator.Deserialize(stream) as Singleton;
+            Singleton ref1 = formatter.Deserialize(stream) as Singleton;
             stream.Dispose();
 
             stream = new FileStream("Data.bin", FileMode.Open);
-            Singleton ref2 = serializator.Deserialize(stream) as Singleton;
+            Singleton ref2 = formatter.Deserialize(stream) as Singleton;
             stream.Dispose();
 
             Console.WriteLine(ref1.GetHashCode());
